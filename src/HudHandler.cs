@@ -50,7 +50,7 @@ public class HudHandler : MonoBehaviour {
 		
 		// The reset button is drawn only while no menu is open, so it cannot reset a level behind
 		// the pause menu.
-		if(showResetBtn == true && GH.MH.currentMenu == MenuHandler.MenuStatus.Free){
+		if(showResetBtn == true && GH.MH.currentMenu == MenuHandler.MenuStatus.None){
 			if(GUI.Button(new Rect(50,originalHeight-150,125,125), emptyButton, resetButtonStyle )){
 				GH.SH.PlayClickButton();
 				GH.LH.ResetCurrentLevel();

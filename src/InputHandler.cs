@@ -34,10 +34,10 @@ public class InputHandler : MonoBehaviour {
 				}
 			}
 		}
-		// Escape toggles pause only between Free and Pause; in any other menu state it does
+		// Escape toggles pause only between None and Pause; in any other menu state it does
 		// nothing.
 		if(Input.GetKeyDown(KeyCode.Escape)){
-			if(GH.MH.currentMenu == MenuHandler.MenuStatus.Free){
+			if(GH.MH.currentMenu == MenuHandler.MenuStatus.None){
 				GH.MH.PauseGame (true);
 			}else if(GH.MH.currentMenu == MenuHandler.MenuStatus.Pause){
 				GH.MH.PauseGame (false);

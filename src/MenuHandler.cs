@@ -64,6 +64,9 @@ public class MenuHandler : MonoBehaviour {
 		case MenuStatus.Pause:
 		 break;
 		
+		case MenuStatus.Credits:
+		 break;
+		
 		default:
 		 Debug.LogWarning ("The switch in MenuHandler is out of bounds!");
 	     break;
