@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts a fresh scene with the GameHandler object, as the host does, and fails when a
+/// script threw (the stand-in logs it and goes on, as Unity does).
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+	protected readonly GameHandler GH;
+
+	protected GameTest()
+	{
+		Engine.Reset();
+		GH = new GameObject("GameHandler").AddComponent<GameHandler>();
+		Engine.Frame();
+	}
+
+	public void Dispose()
+	{
+		Assert.DoesNotContain(Engine.Printed, line => line.Contains("Exception"));
+	}
+
+	protected static List<string> Screen()
+	{
+		Engine.Frame();
+		return Engine.Listing();
+	}
+
+	protected static bool Shows(string item)
+	{
+		return Screen().Any(line => line.StartsWith(item + " "));
+	}
+
+	protected static void Click(string item)
+	{
+		string[] words = Screen().First(line => line.StartsWith(item + " ")).Split(' ');
+		Engine.Click(0, float.Parse(words[^2]), float.Parse(words[^1]));
+	}
+
+	protected BaseLevel Level { get { return GH.LH.CurrentLevel.GetComponent<BaseLevel>(); } }
+
+	protected void Open(int world, int level)
+	{
+		GH.LH.ChangeLevel(world, level);
+		Engine.Frame();
+	}
+
+	protected Vector2 CellPoint(int i, int j)
+	{
+		Vector3 p = Level.Grid[i, j].transform.position;
+		return new Vector2(640 + p.x * 72, 360 + p.y * 72);
+	}
+
+	protected void ClickCell(int i, int j, int button = 0)
+	{
+		Vector2 p = CellPoint(i, j);
+		Engine.Click(button, p.x, p.y);
+	}
+
+	// Selects the piece on one cell, clicks another, and lets the glides end.
+	protected void Move(int fromI, int fromJ, int toI, int toJ)
+	{
+		Engine.Click(1, 0, 0);
+		ClickCell(fromI, fromJ);
+		ClickCell(toI, toJ);
+		Engine.Run(1);
+	}
+
+	protected string ColorAt(int i, int j)
+	{
+		GameObject piece = Level.Pieces[i, j];
+		return piece == null ? null : piece.GetComponent<BasePiece>().colorID;
+	}
+
+	protected static int Count(string item)
+	{
+		return Screen().Count(line => line.StartsWith(item));
+	}
+}
