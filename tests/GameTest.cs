@@ -78,6 +78,37 @@ public abstract class GameTest : IDisposable
 		return piece == null ? null : piece.GetComponent<BasePiece>().colorID;
 	}
 
+	// Opens a rule test board (see W9L1) and lets its pieces start.
+	protected void OpenBoard(string layout, bool combo = false)
+	{
+		W9L1.Layout = layout;
+		W9L1.Combo = combo;
+		Open(9, 1);
+		Engine.Frame();
+	}
+
+	// The board in W9L1's layout format.
+	protected string Board()
+	{
+		Engine.Frame();
+		return string.Join(" | ", Enumerable.Range(0, Level.Grid.GetLength(1)).Reverse().Select(j =>
+			string.Join(" ", Enumerable.Range(0, Level.Grid.GetLength(0)).Select(i =>
+			{
+				BaseSpace space = Level.Grid[i, j].GetComponent<BaseSpace>();
+				string cell = space.isBlock ? "#" : space.isWin ? "W" : space.isTurn ? "T" : ".";
+				string color = ColorAt(i, j);
+				return color == null ? cell : cell + "gbrcmy"[new[] { "green", "blue", "red", "bluegreen", "redblue", "greenred" }.ToList().IndexOf(color)];
+			}))));
+	}
+
+	// The highlighted cells as "column,row", in order.
+	protected static string Highlights()
+	{
+		Engine.Frame();
+		return string.Join(" ", UnityEngine.Object.FindObjectsOfType(typeof(SpaceHighlight)).Cast<SpaceHighlight>()
+			.Select(h => h.space.GetComponent<BaseSpace>().location).Select(l => l.y + "," + l.x).OrderBy(c => c));
+	}
+
 	protected static int Count(string item)
 	{
 		return Screen().Count(line => line.StartsWith(item));
