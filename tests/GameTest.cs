@@ -95,9 +95,10 @@ public abstract class GameTest : IDisposable
 			string.Join(" ", Enumerable.Range(0, Level.Grid.GetLength(0)).Select(i =>
 			{
 				BaseSpace space = Level.Grid[i, j].GetComponent<BaseSpace>();
-				string cell = space.isBlock ? "#" : space.isWin ? "W" : space.isTurn ? "T" : ".";
+				string cell = space.isBlock ? "#" : space.isWin ? "W" : space.isTurn ? "T" : "";
 				string color = ColorAt(i, j);
-				return color == null ? cell : cell + "gbrcmy"[new[] { "green", "blue", "red", "bluegreen", "redblue", "greenred" }.ToList().IndexOf(color)];
+				cell += color == null ? "" : "gbrcmy"[new[] { "green", "blue", "red", "bluegreen", "redblue", "greenred" }.ToList().IndexOf(color)];
+				return cell == "" ? "." : cell;
 			}))));
 	}
 

@@ -5,13 +5,13 @@ using UnityEngine;
 /// A level for rule tests, opened as LevelHandler opens any level (ChangeLevel(9, 1)). Layout
 /// rows run top first, cells split by spaces: '.' plain (left empty for InitializeBoard), '#'
 /// wall, 'W' win, 'T' turn, then an optional piece: g green, b blue, r red, c bluegreen,
-/// m redblue, y greenred.
+/// m redblue, y greenred; a piece alone stands on a plain space.
 /// </summary>
 public class W9L1 : BaseLevel
 {
 	public static string Layout;
 	public static bool Combo;
-	public const string SpaceCodes = ".#WT", PieceCodes = "gbrcmy";
+	const string SpaceCodes = ".#WT", PieceCodes = "gbrcmy";
 	static readonly string[] SpaceNames = { null, "WallSpace", "WinSpace", "TurnSpace" };
 	static readonly string[] PieceNames = { "GreenPiece", "BluePiece", "RedPiece", "BlueGreenPiece", "RedBluePiece", "GreenRedPiece" };
 
@@ -27,10 +27,11 @@ public class W9L1 : BaseLevel
 			for (int j = 0; j < numOfRows; j++)
 			{
 				string cell = rows[numOfRows - 1 - j][i];
-				string space = SpaceNames[SpaceCodes.IndexOf(cell[0])];
+				string space = SpaceNames[System.Math.Max(0, SpaceCodes.IndexOf(cell[0]))];
 				if (space != null) Grid[i, j] = Instantiate(Resources.Load(space)) as GameObject;
 				if (cell[0] == 'W') winSpace = Grid[i, j];
-				if (cell.Length > 1) Pieces[i, j] = Instantiate(Resources.Load(PieceNames[PieceCodes.IndexOf(cell[1])])) as GameObject;
+				int piece = PieceCodes.IndexOf(cell[^1]);
+				if (piece >= 0) Pieces[i, j] = Instantiate(Resources.Load(PieceNames[piece])) as GameObject;
 			}
 		}
 		EnableCombo(Combo);
