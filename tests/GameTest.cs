@@ -43,6 +43,15 @@ public abstract class GameTest : IDisposable
 		Engine.Click(0, float.Parse(words[^2]), float.Parse(words[^1]));
 	}
 
+	// Begin, the introduction's Continue, and the first level.
+	protected static void BeginToFirstLevel()
+	{
+		Click("button beginButtonStyle");
+		Engine.Run(23);
+		Click("button continueButtonStyle");
+		Engine.Run(8);
+	}
+
 	protected BaseLevel Level { get { return GH.LH.CurrentLevel.GetComponent<BaseLevel>(); } }
 
 	protected void Open(int world, int level)

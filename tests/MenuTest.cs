@@ -30,10 +30,7 @@ public class MenuTest : GameTest
 	[Fact]
 	public void EscapePausesAndResumesAndGoToMainClearsTheBoard()
 	{
-		Click("button beginButtonStyle");
-		Engine.Run(23);
-		Click("button continueButtonStyle");
-		Engine.Run(8);
+		BeginToFirstLevel();
 		Engine.Keys(KeyCode.Escape);
 		Assert.True(Shows("button resumeButtonStyle"));
 		Assert.True(Shows("button goToMainButtonStyle"));
