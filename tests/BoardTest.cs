@@ -49,4 +49,60 @@ public class BoardTest : GameTest
 		Assert.Contains("sound: SelectPiece play", Engine.Printed);
 		Assert.Equal(highlights, Highlights());
 	}
+
+	[Fact]
+	public void RightClickAClickBesideTheBoardOrAnIllegalTargetDeselectsAndAWallRefuses()
+	{
+		Open(1, 1);
+		ClickCell(0, 1);
+		ClickCell(0, 1, 1);
+		Assert.Equal("", Highlights());
+		ClickCell(0, 1);
+		Engine.Click(0, 100, 650);
+		Assert.Equal("", Highlights());
+		ClickCell(0, 1);
+		ClickCell(3, 1);
+		Assert.Equal("", Highlights());
+		Assert.Null(GH.IH.SelectedPiece);
+
+		Move(0, 1, 1, 1);
+		ClickCell(2, 1);
+		Engine.Run(1);
+		Assert.Contains("Move Failed due to moving into an illegal space", Engine.Printed);
+		Assert.Equal("green", ColorAt(1, 1));
+	}
+
+	[Fact]
+	public void HoveringAPieceOrATurnSpaceShowsTheHintIcon()
+	{
+		OpenBoard("W . . | r b T", true);
+		ClickCell(0, 0);
+		Vector2 blue = CellPoint(1, 0), turn = CellPoint(2, 0);
+		Engine.Move(blue.x, blue.y);
+		Assert.Equal(1, Count("object RedBlueIcon(Clone)"));
+		Engine.Move(turn.x, turn.y);
+		Assert.Equal(0, Count("object RedBlueIcon(Clone)"));
+		Assert.Equal(1, Count("object BlueIcon(Clone)"));
+		Engine.Move(100, 650);
+		Assert.Equal(0, Count("object BlueIcon(Clone)"));
+	}
+
+	[Fact]
+	public void AWonLevelClearsAndTheNextOpensAndResetRestoresALevel()
+	{
+		BeginToFirstLevel();
+		Move(0, 1, 0, 0);
+		Click("button resetButtonStyle");
+		Engine.Run(1);
+		Assert.Equal("green", ColorAt(0, 1));
+
+		int[][] moves = { new[] {0,1,0,0}, new[] {0,0,1,0}, new[] {1,0,2,0}, new[] {2,0,3,0}, new[] {3,0,3,1}, new[] {3,1,4,1} };
+		foreach (int[] m in moves) Move(m[0], m[1], m[2], m[3]);
+		Assert.Contains("YOU WIN THIS TIME", Engine.Printed);
+		Engine.Run(1);
+		Assert.Equal(0, Count("object EmptySpace") + Count("object WallSpace"));
+		Engine.Run(2.5f);
+		Assert.Equal("W1L2", Level.GetType().Name);
+		Assert.Equal(2, Count("object WallSpace"));
+	}
 }
