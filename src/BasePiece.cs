@@ -18,7 +18,7 @@ public class BasePiece : MonoBehaviour {
 	public GameObject[,] listOfPieces;
 	
 	// Seconds a glide from one cell to another takes.
-	public float moveTime = 0.25f;
+	protected float moveTime = 0.25f;
 	
 	protected bool isSelected = false;
 	protected List<GameObject> highlights = new List<GameObject>();
