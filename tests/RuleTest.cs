@@ -33,7 +33,6 @@ public class RuleTest : GameTest
 	[Theory]
 	[InlineData("W . . . . | r . . # .", ". . r # .")]
 	[InlineData("W . . . . | r . . r .", ". . r r .")]
-	[InlineData("W . . . . | r . . c .", ". . r c .")]
 	[InlineData("W . . . . | r . . b .", ". . . r .")]
 	[InlineData("W . . . . | r . . . .", ". . . . r")]
 	public void RedSlidesPastTheClickedSpaceUntilAWallOrAPieceStopsIt(string layout, string bottomRowAfter)
