@@ -10,7 +10,8 @@ public class BasePiece : MonoBehaviour {
 
 	public Vector2 location;
 	public string colorID;
-	// Colours of the pieces this one may not be moved onto.
+	// Colours that may not meet this piece in a move: as the mover, the pieces it may not hit;
+	// as the hit piece, the movers it refuses.
 	public string[] Blockers;
 	public bool canMove = true;
 	public bool canCombo = false;
