@@ -126,7 +126,9 @@ public class BaseLevel : MonoBehaviour {
 		CheckForWin();
 	}
 	
+	// A board whose level has not started yet (Pieces and Grid still null) is left alone.
 	public void RemovePieces () {
+		if (Pieces == null) return;
 		foreach (GameObject piece in Pieces) {
 			if (piece != null) {
 				piece.GetComponent<BasePiece>().RemoveSelection();
@@ -136,6 +138,7 @@ public class BaseLevel : MonoBehaviour {
 	}
 	
 	public void RemoveSpaces () {
+		if (Grid == null) return;
 		foreach (GameObject space in Grid) {
 			if (space != null) {
 				Destroy(space);

@@ -55,6 +55,16 @@ public class MenuTest : GameTest
 	}
 
 	[Fact]
+	public void GoToMainDuringTheIntroductionReachesTheMainMenuAtOnce()
+	{
+		Click("button beginButtonStyle");
+		Engine.Run(3);
+		Engine.Keys(KeyCode.Escape);
+		Click("button goToMainButtonStyle");
+		Assert.True(Shows("button beginButtonStyle"));
+	}
+
+	[Fact]
 	public void OnAndroidATouchSelectsAndMovesAPiece()
 	{
 		Engine.Platform = RuntimePlatform.Android;
