@@ -6,6 +6,7 @@ public class AddForce : MonoBehaviour
 	Rigidbody rb;
 	Transform trDrag;
 	bool dragging = false;
+	bool wasFrozen;
 	float zDist;
 	
 	void Update()
@@ -30,6 +31,7 @@ public class AddForce : MonoBehaviour
 						// Depth from the camera is stored so ScreenToWorldPoint maps the cursor
 						// onto the same depth plane.
 						zDist = Mathf.Abs(Camera.main.transform.position.z - h.point.z);
+						wasFrozen = rb.freezeRotation;
 						rb.freezeRotation = true;
 					}
 				}
@@ -43,6 +45,7 @@ public class AddForce : MonoBehaviour
 		}
 		if (Input.GetMouseButtonUp(0))
 		{
+			if (dragging) rb.freezeRotation = wasFrozen;
 			dragging = false;
 		}
 	}

@@ -71,10 +71,10 @@ public class HudHandler : MonoBehaviour {
 				string hitTag = hit2d.collider.gameObject.tag;
 				GameObject thisObject = hit2d.collider.gameObject;
 				
-				// Hovering another piece replaces any turn-space hint, and hovering a turn space
-				// replaces any piece hint, so at most one icon exists at a time.
+				// Hovering another piece replaces any turn-space hint or another piece's hint, and
+				// hovering a turn space replaces any piece hint, so at most one icon exists at a time.
 				if(hitTag == "Piece" && thisObject != IH.SelectedPiece){	
-					if(targetedTurnSpace != null && iconObject != null){
+					if((targetedTurnSpace != null || targetedPiece != thisObject) && iconObject != null){
 						targetedTurnSpace = null;
 						RemoveIcon();
 					}

@@ -31,7 +31,7 @@ public class MenuHandler : MonoBehaviour {
 	public Vector3 creditsPos = new Vector3(0f, 19f, 0f);
     public CursorMode cursorMode = CursorMode.Auto;
 	// ----
-	public Texture2D cursorTexture = Resources.Load("Menu/Mouse") as Texture2D;
+	public Texture2D cursorTexture;
 	
 	public Vector2 hotSpot = Vector2.zero;
 	
@@ -46,7 +46,7 @@ public class MenuHandler : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-	
+		cursorTexture = Resources.Load("Menu/Mouse") as Texture2D;
 	}
 	
 	// Update is called once per frame

@@ -22,12 +22,6 @@ public class MoveObjectDeaccelerate : BaseAnim
 		// Per-frame motion is fixed per frame, not scaled by time, so speed depends on frame rate.
 		base.Update ();
 		
-		if(fadeTime<=fadeStop)
-		{
-			// fadeTime advances here and again below, so it counts about twice real time until
-			// fadeStop.
-			fadeTime+=Time.deltaTime*1.0f;
-		}
 		transform.Translate(accXSpeed, accYSpeed, 0);
 		if(accXSpeed>=0)
 		{

@@ -75,11 +75,15 @@ public class BoardTest : GameTest
 	[Fact]
 	public void HoveringAPieceOrATurnSpaceShowsTheHintIcon()
 	{
-		OpenBoard("W . . | r b T", true);
+		OpenBoard("W . g | r b T", true);
 		ClickCell(0, 0);
-		Vector2 blue = CellPoint(1, 0), turn = CellPoint(2, 0);
+		Vector2 blue = CellPoint(1, 0), green = CellPoint(2, 1), turn = CellPoint(2, 0);
 		Engine.Move(blue.x, blue.y);
 		Assert.Equal(1, Count("object RedBlueIcon(Clone)"));
+		// Straight from one piece onto another: the hint is the new piece's.
+		Engine.Move(green.x, green.y);
+		Assert.Equal(0, Count("object RedBlueIcon(Clone)"));
+		Assert.Equal(1, Count("object GreenRedIcon(Clone)"));
 		Engine.Move(turn.x, turn.y);
 		Assert.Equal(0, Count("object RedBlueIcon(Clone)"));
 		Assert.Equal(1, Count("object BlueIcon(Clone)"));

@@ -39,5 +39,7 @@ public class SceneScriptTest : GameTest
 		Engine.Move(802, 450);
 		Engine.Release(802, 450);
 		Assert.Equal(new Vector3(2, 1, 0), box.transform.position);
+		// The rotation is frozen only while the body is held.
+		Assert.False(body.freezeRotation);
 	}
 }
