@@ -50,10 +50,9 @@ public class GreenPiece : BasePiece {
 		case "blue": 
 			if (canCombo)
 			{
-				BaseLevel templevel = GameObject.Find("CurrentLevel").GetComponent<BaseLevel>();
 				// Combining returns false, so the caller does not move this piece into the square
 				// as a normal capture.
-				templevel.CombinePieces(this.gameObject, hitPiece);
+				current_level.CombinePieces(this.gameObject, hitPiece);
 				return false;
 			}
 			else
@@ -66,8 +65,7 @@ public class GreenPiece : BasePiece {
 		case "red": 
 			if (canCombo)
 			{
-				BaseLevel templevel = GameObject.Find("CurrentLevel").GetComponent<BaseLevel>();
-				templevel.CombinePieces(this.gameObject, hitPiece);
+				current_level.CombinePieces(this.gameObject, hitPiece);
 				return false;
 			}
 			// Highlights are refreshed before the red piece is removed, so they are computed while

@@ -80,12 +80,10 @@ public class InputHandler : MonoBehaviour {
 			GameObject collisionSpace = null;
 			
 			GameObject[,] grid = GH.LH.CurrentLevel.GetComponent<BaseLevel>().Grid;			
-			int l = grid.GetLength(0);
-			int d = grid.GetLength(1);
 			// Stops at the first space whose location matches the piece; if none matches,
 			// collisionSpace stays null and is passed to CanMove as is.
-			for (int i = 0; i < l && collisionSpace == null; i++){
-				for (int j = 0; j < d; j++){
+			for (int i = 0; i < grid.GetLength(0) && collisionSpace == null; i++){
+				for (int j = 0; j < grid.GetLength(1); j++){
 					GameObject temp = grid[i,j];
 					if (temp != null){
 						
@@ -117,8 +115,7 @@ public class InputHandler : MonoBehaviour {
 	public void DoMoveLogic(){
 		GameObject[,] pieceGridList = GH.LH.CurrentLevel.GetComponent<BaseLevel>().Pieces;
 		BasePiece selectablePiece = SelectedPiece.GetComponent<BasePiece>();
-		GameObject temp = null;
-		temp = selectablePiece.CheckSpaceForPiece(SelectedSpace, pieceGridList);
+		GameObject temp = selectablePiece.CheckSpaceForPiece(SelectedSpace, pieceGridList);
 		if(temp != null){
 			HandleCollision(SelectedPiece, temp);
 		}else{

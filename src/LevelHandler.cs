@@ -117,7 +117,6 @@ public class LevelHandler : MonoBehaviour {
 	
 	//this will change the level
 	public void ChangeLevel(int curWorld, int curLev){
-		string nextLev = null;
 		currentLevelNum = curLev;
 		currentWorldNum = curWorld;
 		Debug.Log("Loading Level: " + curLev + ", World: " + curWorld);
@@ -129,7 +128,7 @@ public class LevelHandler : MonoBehaviour {
 		//Create a new level
 		CurrentLevel = new GameObject("CurrentLevel");
 		//Format the string for the Level to add
-		nextLev = "W"+curWorld+"L"+curLev;
+		string nextLev = "W"+curWorld+"L"+curLev;
 		//Add it to the new level gameobject
 		CurrentLevel.AddComponent(nextLev);	
 		
@@ -171,12 +170,9 @@ public class LevelHandler : MonoBehaviour {
 		GameObject winSpace = null;
 		
 		//find the winspace so that it can be removed last
-		GameObject[,] temp = listOfSpaces;	
-		int l = temp.GetLength(0);
-		int d = temp.GetLength(1);
-		for (int i = 0; i < l; i++){
-			for (int j = 0; j < d; j++){
-				GameObject space = temp[i,j];
+		for (int i = 0; i < listOfSpaces.GetLength(0); i++){
+			for (int j = 0; j < listOfSpaces.GetLength(1); j++){
+				GameObject space = listOfSpaces[i,j];
 				// Every grid cell is assumed non-null here, unlike the piece grid below.
 				if(space.GetComponent<BaseSpace>().isWin == true){
 					winSpace = space;
@@ -184,12 +180,9 @@ public class LevelHandler : MonoBehaviour {
 			}
 		}
 		//then do the rest of the spaces
-		GameObject[,] temp2 = listOfSpaces;
-		int l2 = temp2.GetLength(0);
-		int d2 = temp2.GetLength(1);
-		for (int i = 0; i < l2; i++){
-			for (int j = 0; j < d2; j++){
-				GameObject space = temp2[i,j];
+		for (int i = 0; i < listOfSpaces.GetLength(0); i++){
+			for (int j = 0; j < listOfSpaces.GetLength(1); j++){
+				GameObject space = listOfSpaces[i,j];
 				if(space.GetComponent<BaseSpace>().isWin == false){
 					space.GetComponent<BaseSpace>().RemoveAnim(winSpace);
 				}
@@ -200,12 +193,9 @@ public class LevelHandler : MonoBehaviour {
 		yield return new WaitForSeconds(normalSpaceAnimTime);
 		winSpace.GetComponent<BaseSpace>().RemoveAnim(null);
 		
-		GameObject[,] temp3 = listOfPieces;	
-		int l3 = temp3.GetLength(0);
-		int d3 = temp3.GetLength(1);
-		for (int i = 0; i < l3; i++){
-			for (int j = 0; j < d3; j++){
-				GameObject piece = temp3[i,j];
+		for (int i = 0; i < listOfPieces.GetLength(0); i++){
+			for (int j = 0; j < listOfPieces.GetLength(1); j++){
+				GameObject piece = listOfPieces[i,j];
 				if(piece != null){
 					piece.GetComponent<BasePiece>().RemoveAnim();
 				}

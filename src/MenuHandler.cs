@@ -179,7 +179,7 @@ public class MenuHandler : MonoBehaviour {
 	
 		if (GH.LH.CurrentLevel != null)
 		{
-			GH.LH.GetComponent<LevelHandler>().RemoveLevelParts();
+			GH.LH.RemoveLevelParts();
 		}
 	
 		GH.HH.ShowAllHud(false);

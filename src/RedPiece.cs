@@ -27,11 +27,10 @@ public class RedPiece : BasePiece {
 	{
 		if (canMove == false)
 			return false;
-		int y;
 		// The target square is tested first for sharing the column, then for sharing the row; any
 		// other square fails.
 		int x = (int)(space.GetComponent<BaseSpace>().location.x);
-		y = (int)(space.GetComponent<BaseSpace>().location.y);
+		int y = (int)(space.GetComponent<BaseSpace>().location.y);
 		if (x == location.x) {
 			// Every grid square is scanned instead of walking the line. Only squares strictly
 			// between the piece and the target count, so a block on the target square itself does
@@ -107,8 +106,6 @@ public class RedPiece : BasePiece {
 	{
 		Vector2 backPos = selectedSpace.GetComponent<BaseSpace>().location;
 		Vector2 newSelectedPos = backPos;
-		// Occupied is overwritten for every piece, so its starting value is never read.
-		Vector2 Occupied = new Vector2(0,0);
 		GameObject backupPiece = null;
 		
 		if (location.x == backPos.x && location.y < backPos.y) {
@@ -172,7 +169,7 @@ public class RedPiece : BasePiece {
 		// moved onto a nearer piece.
 		foreach(GameObject currPiece in listOfPieces) {
 			if (currPiece != null) {
-				Occupied = currPiece.GetComponent<BasePiece>().location;
+				Vector2 Occupied = currPiece.GetComponent<BasePiece>().location;
 				if (location.x == backPos.x && location.x == Occupied.x) {
 					if (location.y < backPos.y) {
 						if (Occupied.y > backPos.y) {
@@ -265,8 +262,7 @@ public class RedPiece : BasePiece {
 		case "blue": 
 			if (canCombo)
 			{
-				BaseLevel templevel = GameObject.Find("CurrentLevel").GetComponent<BaseLevel>();
-				templevel.CombinePieces(this.gameObject, hitPiece);
+				current_level.CombinePieces(this.gameObject, hitPiece);
 				return false;
 			}
 			else
@@ -279,8 +275,7 @@ public class RedPiece : BasePiece {
 		case "green": 
 			if (canCombo)
 			{
-				BaseLevel templevel = GameObject.Find("CurrentLevel").GetComponent<BaseLevel>();
-				templevel.CombinePieces(this.gameObject, hitPiece);
+				current_level.CombinePieces(this.gameObject, hitPiece);
 				return false;
 			}
 			else

@@ -49,8 +49,7 @@ public class TurnSpace : BaseSpace {
 		if(newerPiece != null) {
 			// Swaps the new piece into the board in place of the old one and plays a sound for its
 			// new colour.
-			BaseLevel l = GameObject.Find("CurrentLevel").GetComponent<BaseLevel>();
-			l.ReplacePieces(newerPiece, pieceToChange, null);
+			GameObject.Find("CurrentLevel").GetComponent<BaseLevel>().ReplacePieces(newerPiece, pieceToChange, null);
 			GameObject.Find("SoundHandler").GetComponent<SoundHandler>().PlayTurn(newerPiece.GetComponent<BasePiece>().colorID);
 			return newerPiece;
 		}
