@@ -13,24 +13,24 @@ public class AddForce : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			Ray r = Camera.main.ScreenPointToRay(Input.mousePosition);
-			RaycastHit h;
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			RaycastHit hit;
 			// Only non-kinematic rigidbodies are picked up for dragging.
-			if (Physics.Raycast(r, out h))
+			if (Physics.Raycast(ray, out hit))
 			{
-				if (h.rigidbody != null)
+				if (hit.rigidbody != null)
 				{
-					if (!h.rigidbody.isKinematic)
+					if (!hit.rigidbody.isKinematic)
 					{
 						dragging = true;
-						rb = h.rigidbody;
-						trDrag = h.collider.gameObject.transform;
+						rb = hit.rigidbody;
+						trDrag = hit.collider.gameObject.transform;
 						// The offset keeps the grab point under the cursor instead of snapping the
 						// object's centre to it.
-						delta = trDrag.position - h.point;
+						delta = trDrag.position - hit.point;
 						// Depth from the camera is stored so ScreenToWorldPoint maps the cursor
 						// onto the same depth plane.
-						zDist = Mathf.Abs(Camera.main.transform.position.z - h.point.z);
+						zDist = Mathf.Abs(Camera.main.transform.position.z - hit.point.z);
 						wasFrozen = rb.freezeRotation;
 						rb.freezeRotation = true;
 					}
@@ -39,9 +39,9 @@ public class AddForce : MonoBehaviour
 		}
 		if (Input.GetMouseButton(0) && dragging)
 		{
-			Vector3 v3 = new Vector3(Input.mousePosition.x, Input.mousePosition.y, zDist);
-			v3 = Camera.main.ScreenToWorldPoint(v3);
-			rb.MovePosition( v3 + delta );
+			Vector3 target = new Vector3(Input.mousePosition.x, Input.mousePosition.y, zDist);
+			target = Camera.main.ScreenToWorldPoint(target);
+			rb.MovePosition( target + delta );
 		}
 		if (Input.GetMouseButtonUp(0))
 		{

@@ -23,10 +23,10 @@ public class FlameMovement : MonoBehaviour
 
 		if (turnTime >= 300.0f)
 		{
-			float val1 = Time.smoothDeltaTime * speed;
-			float val2 = Time.smoothDeltaTime * speed;
+			float xStep = Time.smoothDeltaTime * speed;
+			float zStep = Time.smoothDeltaTime * speed;
 
-			transform.Translate(val1 ,0.0f ,val2, Space.Self);
+			transform.Translate(xStep ,0.0f ,zStep, Space.Self);
 
 
 			turnTime -= 1;
@@ -40,10 +40,10 @@ public class FlameMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * -speed;
-			float val2 = Time.smoothDeltaTime * speed;
+			float xStep = Time.smoothDeltaTime * -speed;
+			float zStep = Time.smoothDeltaTime * speed;
 
-			transform.Translate(val1 ,0.0f ,val2, Space.Self);
+			transform.Translate(xStep ,0.0f ,zStep, Space.Self);
 
 
 			turnTime -= 1;
@@ -56,10 +56,10 @@ public class FlameMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * -speed;
-			float val2 = Time.smoothDeltaTime * -speed;
+			float xStep = Time.smoothDeltaTime * -speed;
+			float zStep = Time.smoothDeltaTime * -speed;
 
-			transform.Translate(val1 ,0.0f ,val2, Space.Self);
+			transform.Translate(xStep ,0.0f ,zStep, Space.Self);
 
 			turnTime -= 1;
 			
@@ -71,10 +71,10 @@ public class FlameMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * speed;
-			float val2 = Time.smoothDeltaTime * -speed;
+			float xStep = Time.smoothDeltaTime * speed;
+			float zStep = Time.smoothDeltaTime * -speed;
 
-			transform.Translate(val1 ,0.0f ,val2, Space.Self);
+			transform.Translate(xStep ,0.0f ,zStep, Space.Self);
 
 
 			turnTime -= 1;
@@ -89,10 +89,10 @@ public class FlameMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * speed;
-			float val2 = Time.smoothDeltaTime * speed;
+			float xStep = Time.smoothDeltaTime * speed;
+			float zStep = Time.smoothDeltaTime * speed;
 
-			transform.Translate(val1 ,0.0f ,val2, Space.Self);
+			transform.Translate(xStep ,0.0f ,zStep, Space.Self);
 
 			turnTime -= 1;
 			

@@ -23,10 +23,10 @@ public class IceMovement : MonoBehaviour
 
 		if (turnTime >= 300.0f)
 		{
-			float val1 = Time.smoothDeltaTime * speed;
-			float val2 = Time.smoothDeltaTime * speed;
+			float xStep = Time.smoothDeltaTime * speed;
+			float yStep = Time.smoothDeltaTime * speed;
 
-			transform.Translate(val1 ,val2 ,0.0f, Space.Self);
+			transform.Translate(xStep ,yStep ,0.0f, Space.Self);
 
 			turnTime -= 1;
 			
@@ -38,10 +38,10 @@ public class IceMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * -speed;
-			float val2 = Time.smoothDeltaTime * speed;
+			float xStep = Time.smoothDeltaTime * -speed;
+			float yStep = Time.smoothDeltaTime * speed;
 
-			transform.Translate(val1 ,val2 ,0.0f, Space.Self);
+			transform.Translate(xStep ,yStep ,0.0f, Space.Self);
 
 
 			turnTime -= 1;
@@ -54,10 +54,10 @@ public class IceMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * -speed;
-			float val2 = Time.smoothDeltaTime * -speed;
+			float xStep = Time.smoothDeltaTime * -speed;
+			float yStep = Time.smoothDeltaTime * -speed;
 
-			transform.Translate(val1 ,val2 ,0.0f, Space.Self);
+			transform.Translate(xStep ,yStep ,0.0f, Space.Self);
 
 			turnTime -= 1;
 			
@@ -69,11 +69,11 @@ public class IceMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * speed;
-			float val2 = Time.smoothDeltaTime * -speed;
+			float xStep = Time.smoothDeltaTime * speed;
+			float yStep = Time.smoothDeltaTime * -speed;
 
 			// Same path as FlameMovement, but in the X/Y plane instead of X/Z.
-			transform.Translate(val1 ,val2 ,0.0f, Space.Self);
+			transform.Translate(xStep ,yStep ,0.0f, Space.Self);
 
 
 			turnTime -= 1;
@@ -86,10 +86,10 @@ public class IceMovement : MonoBehaviour
 		{
 
 
-			float val1 = Time.smoothDeltaTime * speed;
-			float val2 = Time.smoothDeltaTime * speed;
+			float xStep = Time.smoothDeltaTime * speed;
+			float yStep = Time.smoothDeltaTime * speed;
 
-			transform.Translate(val1 ,val2 ,0.0f, Space.Self);
+			transform.Translate(xStep ,yStep ,0.0f, Space.Self);
 
 			turnTime -= 1;
 			

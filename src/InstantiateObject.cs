@@ -20,10 +20,10 @@ public class InstantiateObject : BaseAnim
 	public override GameObject DoAnimation(int world, int level)
 	{
 		GameObject go = null;
-		GameObject TempGO = Resources.Load("W"+world+"/Idle/W"+world+"L"+level+"_Prefab") as GameObject;
-		if(TempGO != null)
+		GameObject prefab = Resources.Load("W"+world+"/Idle/W"+world+"L"+level+"_Prefab") as GameObject;
+		if(prefab != null)
 		{
-			go = Instantiate(TempGO) as GameObject;
+			go = Instantiate(prefab) as GameObject;
 		}
 		return go;
 	}
