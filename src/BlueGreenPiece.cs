@@ -33,48 +33,48 @@ public class BlueGreenPiece : BasePiece {
 			return false;
 		}
 		
-		BaseSpace spaceSpace = space.GetComponent<BaseSpace>();
+		BaseSpace targetSpace = space.GetComponent<BaseSpace>();
 		
 		//This piece has non-traditional movement so we're gonna handle the movement here
-		if (spaceSpace.location.x == location.x - moveWidth && spaceSpace.location.y == location.y + moveLength)
+		if (targetSpace.location.x == location.x - moveWidth && targetSpace.location.y == location.y + moveLength)
 		{
 			return true;
 		}
 		
-		if (spaceSpace.location.x == location.x + moveWidth && spaceSpace.location.y == location.y + moveLength)
+		if (targetSpace.location.x == location.x + moveWidth && targetSpace.location.y == location.y + moveLength)
 		{
 			return true;
 		}
 		
 		//--------------------------
-		if (spaceSpace.location.x == location.x + moveWidth && spaceSpace.location.y == location.y - moveLength)
+		if (targetSpace.location.x == location.x + moveWidth && targetSpace.location.y == location.y - moveLength)
 		{
 			return true;
 		}
 		
-		if (spaceSpace.location.x == location.x - moveWidth && spaceSpace.location.y == location.y - moveLength)
+		if (targetSpace.location.x == location.x - moveWidth && targetSpace.location.y == location.y - moveLength)
 		{
 			return true;
 		}
 		
 		//------------------------
-		if (spaceSpace.location.y == location.y - moveWidth && spaceSpace.location.x == location.x + moveLength)
+		if (targetSpace.location.y == location.y - moveWidth && targetSpace.location.x == location.x + moveLength)
 		{
 			return true;
 		}
 		
-		if (spaceSpace.location.y == location.y + moveWidth && spaceSpace.location.x == location.x + moveLength)
+		if (targetSpace.location.y == location.y + moveWidth && targetSpace.location.x == location.x + moveLength)
 		{
 			return true;
 		}
 		
 		//------------------
-		if (spaceSpace.location.y == location.y + moveWidth && spaceSpace.location.x == location.x - moveLength)
+		if (targetSpace.location.y == location.y + moveWidth && targetSpace.location.x == location.x - moveLength)
 		{
 			return true;
 		}
 		
-		if (spaceSpace.location.y == location.y - moveWidth && spaceSpace.location.x == location.x - moveLength)
+		if (targetSpace.location.y == location.y - moveWidth && targetSpace.location.x == location.x - moveLength)
 		{
 			return true;
 		}

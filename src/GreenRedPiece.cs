@@ -69,7 +69,7 @@ public class GreenRedPiece : BasePiece {
 		// A true return is given only for green or red targets, which are removed outright; every
 		// other color leaves the square occupied.
 		BaseLevel current_level = GameObject.Find ("CurrentLevel").GetComponent<BaseLevel>();
-		GameObject piecetemp = null;
+		GameObject newPiece = null;
 		switch (hitPiece.GetComponent<BasePiece>().colorID)
 		{
 		case "blue": 
@@ -82,13 +82,13 @@ public class GreenRedPiece : BasePiece {
 			return true;
 		case "bluegreen": 
 			// The new piece is loaded by resource name, so a prefab named "GreenPiece" must exist
-			// under a Resources folder; a failed load leaves piecetemp null for ReplacePieces.
-			piecetemp = Instantiate(Resources.Load("GreenPiece")) as GameObject;
-			current_level.ReplacePieces(piecetemp, hitPiece, this.gameObject);
+			// under a Resources folder; a failed load leaves newPiece null for ReplacePieces.
+			newPiece = Instantiate(Resources.Load("GreenPiece")) as GameObject;
+			current_level.ReplacePieces(newPiece, hitPiece, this.gameObject);
 			return false;
 		case "redblue": 
-			piecetemp = Instantiate(Resources.Load("RedPiece")) as GameObject;
-			current_level.ReplacePieces(piecetemp, hitPiece, this.gameObject);
+			newPiece = Instantiate(Resources.Load("RedPiece")) as GameObject;
+			current_level.ReplacePieces(newPiece, hitPiece, this.gameObject);
 			return false;
 		case "greenred": 
 			return false;

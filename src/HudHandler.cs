@@ -69,18 +69,18 @@ public class HudHandler : MonoBehaviour {
 			RaycastHit2D hit2d = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 			if (hit2d.collider != null) {
 				string hitTag = hit2d.collider.gameObject.tag;
-				GameObject thisObject = hit2d.collider.gameObject;
+				GameObject hitObject = hit2d.collider.gameObject;
 				
 				// Hovering another piece replaces any turn-space hint or another piece's hint, and
 				// hovering a turn space replaces any piece hint, so at most one icon exists at a time.
-				if(hitTag == "Piece" && thisObject != IH.SelectedPiece){	
-					if((targetedTurnSpace != null || targetedPiece != thisObject) && iconObject != null){
+				if(hitTag == "Piece" && hitObject != IH.SelectedPiece){	
+					if((targetedTurnSpace != null || targetedPiece != hitObject) && iconObject != null){
 						targetedTurnSpace = null;
 						RemoveIcon();
 					}
 					targetedPiece = hit2d.collider.gameObject;
 					MakeCollisionCheck();					
-				}else if(hitTag == "Space" && thisObject.GetComponent<BaseSpace>().isTurn){
+				}else if(hitTag == "Space" && hitObject.GetComponent<BaseSpace>().isTurn){
 					if(targetedPiece != null && iconObject != null){
 						targetedPiece = null;
 						RemoveIcon();
@@ -121,15 +121,15 @@ public class HudHandler : MonoBehaviour {
 		// Requiring iconObject to be null keeps the icon from being recreated every frame while
 		// the cursor stays on the same space.
 		if(showSpaceHelp == true && iconObject == null && IH.SelectedPiece != null && targetedTurnSpace != null){
-			BasePiece basePie = IH.SelectedPiece.GetComponent<BasePiece>();
+			BasePiece basePiece = IH.SelectedPiece.GetComponent<BasePiece>();
 			RemoveIcon ();
-			if(basePie.colorID == "red"){
+			if(basePiece.colorID == "red"){
 				iconObject = CreateIcon("blue");
 			}
-			if(basePie.colorID == "blue"){
+			if(basePiece.colorID == "blue"){
 				iconObject = CreateIcon ("green");
 			}
-			if(basePie.colorID == "green"){
+			if(basePiece.colorID == "green"){
 				iconObject = CreateIcon ("red");
 			}
 		}
@@ -143,43 +143,43 @@ public class HudHandler : MonoBehaviour {
 	public void MakeCollisionCheck(){		
 		if (showCollisionHud == true && iconObject == null && IH.SelectedPiece != null && targetedPiece != null && IH.SelectedPiece != targetedPiece){
 			BasePiece mainPiece = IH.SelectedPiece.GetComponent<BasePiece>();
-			BasePiece otPiece = targetedPiece.GetComponent<BasePiece>();
+			BasePiece otherPiece = targetedPiece.GetComponent<BasePiece>();
 			RemoveIcon ();
-			if((mainPiece.colorID == "red" && otPiece.colorID == "blue") || (otPiece.colorID == "red" && mainPiece.colorID == "blue")){
+			if((mainPiece.colorID == "red" && otherPiece.colorID == "blue") || (otherPiece.colorID == "red" && mainPiece.colorID == "blue")){
 				if(mainPiece.canCombo){
 					iconObject = CreateIcon("redblue");
 				}else{
 					iconObject = CreateIcon ("red");
 				}
-			}else if((mainPiece.colorID == "green" && otPiece.colorID == "red") || (otPiece.colorID == "green" && mainPiece.colorID == "red")){
+			}else if((mainPiece.colorID == "green" && otherPiece.colorID == "red") || (otherPiece.colorID == "green" && mainPiece.colorID == "red")){
 				if(mainPiece.canCombo){
 					iconObject = CreateIcon("greenred");
 				}else{
 					iconObject = CreateIcon ("green");
 				}
-			}else if((mainPiece.colorID == "green" && otPiece.colorID == "blue") || (otPiece.colorID == "green" && mainPiece.colorID == "blue")){
+			}else if((mainPiece.colorID == "green" && otherPiece.colorID == "blue") || (otherPiece.colorID == "green" && mainPiece.colorID == "blue")){
 				if(mainPiece.canCombo){
 					iconObject = CreateIcon("bluegreen");
 				}else{
 					iconObject = CreateIcon ("blue");
 				}
-			}else if((mainPiece.colorID == "green" && otPiece.colorID == "bluegreen") || (mainPiece.colorID == "bluegreen" && otPiece.colorID == "green")){
+			}else if((mainPiece.colorID == "green" && otherPiece.colorID == "bluegreen") || (mainPiece.colorID == "bluegreen" && otherPiece.colorID == "green")){
 				iconObject = CreateIcon("bluegreen");
-			}else if((mainPiece.colorID == "blue" && otPiece.colorID == "bluegreen") || (mainPiece.colorID == "bluegreen" && otPiece.colorID == "blue")){
+			}else if((mainPiece.colorID == "blue" && otherPiece.colorID == "bluegreen") || (mainPiece.colorID == "bluegreen" && otherPiece.colorID == "blue")){
 				iconObject = CreateIcon ("bluegreen");
-			}else if((mainPiece.colorID == "blue" && otPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otPiece.colorID == "blue")){
+			}else if((mainPiece.colorID == "blue" && otherPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otherPiece.colorID == "blue")){
 				iconObject = CreateIcon ("redblue");
-			}else if((mainPiece.colorID == "red" && otPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otPiece.colorID == "red")){
+			}else if((mainPiece.colorID == "red" && otherPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otherPiece.colorID == "red")){
 				iconObject = CreateIcon("redblue");
-			}else if((mainPiece.colorID == "green" && otPiece.colorID == "greenred") || (mainPiece.colorID == "greenred" && otPiece.colorID == "green")){
+			}else if((mainPiece.colorID == "green" && otherPiece.colorID == "greenred") || (mainPiece.colorID == "greenred" && otherPiece.colorID == "green")){
 				iconObject = CreateIcon("greenred");
-			}else if((mainPiece.colorID == "red" && otPiece.colorID == "greenred") || (mainPiece.colorID == "greenred" && otPiece.colorID == "red")){
+			}else if((mainPiece.colorID == "red" && otherPiece.colorID == "greenred") || (mainPiece.colorID == "greenred" && otherPiece.colorID == "red")){
 				iconObject = CreateIcon("greenred");
-			}else if((mainPiece.colorID == "bluegreen" && otPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otPiece.colorID == "bluegreen")){
+			}else if((mainPiece.colorID == "bluegreen" && otherPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otherPiece.colorID == "bluegreen")){
 				iconObject = CreateIcon("blue");
-			}else if((mainPiece.colorID == "bluegreen" && otPiece.colorID == "greenred") || (mainPiece.colorID == "greenred" && otPiece.colorID == "bluegreen")){
+			}else if((mainPiece.colorID == "bluegreen" && otherPiece.colorID == "greenred") || (mainPiece.colorID == "greenred" && otherPiece.colorID == "bluegreen")){
 				iconObject = CreateIcon("green");
-			}else if((mainPiece.colorID == "greenred" && otPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otPiece.colorID == "greenred")){
+			}else if((mainPiece.colorID == "greenred" && otherPiece.colorID == "redblue") || (mainPiece.colorID == "redblue" && otherPiece.colorID == "greenred")){
 				iconObject = CreateIcon("red");
 			}else{
 				iconObject = CreateIcon("blocked");

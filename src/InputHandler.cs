@@ -84,11 +84,11 @@ public class InputHandler : MonoBehaviour {
 			// collisionSpace stays null and is passed to CanMove as is.
 			for (int i = 0; i < grid.GetLength(0) && collisionSpace == null; i++){
 				for (int j = 0; j < grid.GetLength(1); j++){
-					GameObject temp = grid[i,j];
-					if (temp != null){
+					GameObject space = grid[i,j];
+					if (space != null){
 						
-						if(temp.GetComponent<BaseSpace>().location == piece.GetComponent<BasePiece>().location){
-							collisionSpace = temp;
+						if(space.GetComponent<BaseSpace>().location == piece.GetComponent<BasePiece>().location){
+							collisionSpace = space;
 							break;
 						}
 					}
@@ -114,23 +114,23 @@ public class InputHandler : MonoBehaviour {
 	
 	public void DoMoveLogic(){
 		GameObject[,] pieceGridList = GH.LH.CurrentLevel.GetComponent<BaseLevel>().Pieces;
-		BasePiece selectablePiece = SelectedPiece.GetComponent<BasePiece>();
-		GameObject temp = selectablePiece.CheckSpaceForPiece(SelectedSpace, pieceGridList);
-		if(temp != null){
-			HandleCollision(SelectedPiece, temp);
+		BasePiece basePiece = SelectedPiece.GetComponent<BasePiece>();
+		GameObject hitPiece = basePiece.CheckSpaceForPiece(SelectedSpace, pieceGridList);
+		if(hitPiece != null){
+			HandleCollision(SelectedPiece, hitPiece);
 		}else{
 			if(SelectedSpace.GetComponent<BaseSpace>().isBlock == false){
-				if(selectablePiece.colorID == "red"){
+				if(basePiece.colorID == "red"){
 					GameObject[,] gridList = GH.LH.CurrentLevel.GetComponent<BaseLevel>().Grid;
 					// Red pieces may end on a different space than the one clicked, so the
 					// occupant check is repeated for the adjusted space.
-					SelectedSpace = selectablePiece.CheckRedMovement(SelectedSpace, pieceGridList, gridList);
-					temp = selectablePiece.CheckSpaceForPiece(SelectedSpace, pieceGridList);
+					SelectedSpace = basePiece.CheckRedMovement(SelectedSpace, pieceGridList, gridList);
+					hitPiece = basePiece.CheckSpaceForPiece(SelectedSpace, pieceGridList);
 				}
-				if(temp != null){
-					HandleCollision(SelectedPiece, temp);
+				if(hitPiece != null){
+					HandleCollision(SelectedPiece, hitPiece);
 				}else{
-					selectablePiece.DoMove(SelectedSpace.transform.position, SelectedSpace.GetComponent<BaseSpace>().location );
+					basePiece.DoMove(SelectedSpace.transform.position, SelectedSpace.GetComponent<BaseSpace>().location );
 				}
 			}else{
 				MoveFailed();
@@ -142,8 +142,8 @@ public class InputHandler : MonoBehaviour {
 	/// Otherwise all input is locked until MoveIntoPiece turns it back on.
 	/// </summary>
 	public void HandleCollision(GameObject movedPiece, GameObject hitPiece){
-		foreach (string blockTypes in hitPiece.GetComponent<BasePiece>().Blockers) {
-			if(blockTypes == movedPiece.GetComponent<BasePiece>().colorID){
+		foreach (string blocker in hitPiece.GetComponent<BasePiece>().Blockers) {
+			if(blocker == movedPiece.GetComponent<BasePiece>().colorID){
 				return;
 			}
 		}

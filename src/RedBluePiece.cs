@@ -80,7 +80,7 @@ public class RedBluePiece : BasePiece {
 		// Blue and red targets are removed and return true. Combined targets are either swapped
 		// for a single-color piece or stop the move.
 		BaseLevel current_level = GameObject.Find ("CurrentLevel").GetComponent<BaseLevel>();
-		GameObject piecetemp = null;
+		GameObject newPiece = null;
 		switch (hitPiece.GetComponent<BasePiece>().colorID)
 		{
 			
@@ -96,14 +96,14 @@ public class RedBluePiece : BasePiece {
 		case "bluegreen": 
 			// The bluegreen piece is replaced by a blue piece; ReplacePieces receives the new
 			// piece, the piece that was hit, and this mover.
-			piecetemp = Instantiate(Resources.Load("BluePiece")) as GameObject;
-			current_level.ReplacePieces(piecetemp, hitPiece, this.gameObject);
+			newPiece = Instantiate(Resources.Load("BluePiece")) as GameObject;
+			current_level.ReplacePieces(newPiece, hitPiece, this.gameObject);
 			return false;
 		case "redblue": 
 			return false;
 		case "greenred": 
-			piecetemp = Instantiate(Resources.Load("RedPiece")) as GameObject;
-			current_level.ReplacePieces(piecetemp, hitPiece, this.gameObject);
+			newPiece = Instantiate(Resources.Load("RedPiece")) as GameObject;
+			current_level.ReplacePieces(newPiece, hitPiece, this.gameObject);
 			return false;
 			
 		}

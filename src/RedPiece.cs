@@ -104,15 +104,15 @@ public class RedPiece : BasePiece {
 	/*This function slides the selected space along the line of movement until it reaches a block or a piece, and returns the space the piece will end up in*/
 	public override GameObject CheckRedMovement(GameObject selectedSpace, GameObject[,] listOfPieces, GameObject[,] listOfSpaces)
 	{
-		Vector2 backPos = selectedSpace.GetComponent<BaseSpace>().location;
-		Vector2 newSelectedPos = backPos;
-		GameObject backupPiece = null;
+		Vector2 selectedPos = selectedSpace.GetComponent<BaseSpace>().location;
+		Vector2 newSelectedPos = selectedPos;
+		GameObject hitPiece = null;
 		
-		if (location.x == backPos.x && location.y < backPos.y) {
+		if (location.x == selectedPos.x && location.y < selectedPos.y) {
 			// Walks outward from the selected square. The selected square is included, so if it is
-			// already a block, newSelectedPos stays at backPos.
-			for (int i = (int)backPos.y; i <= listOfSpaces.GetLength(0)-1; i++) {
-				BaseSpace currSpace = listOfSpaces[i,(int)backPos.x].GetComponent<BaseSpace>();
+			// already a block, newSelectedPos stays at selectedPos.
+			for (int i = (int)selectedPos.y; i <= listOfSpaces.GetLength(0)-1; i++) {
+				BaseSpace currSpace = listOfSpaces[i,(int)selectedPos.x].GetComponent<BaseSpace>();
 				if (currSpace != null) {
 					if (currSpace.isBlock == false) {
 						newSelectedPos = currSpace.location;
@@ -123,9 +123,9 @@ public class RedPiece : BasePiece {
 					break;
 				}
 			}
-		} else if (location.x == backPos.x && location.y > backPos.y) {
-			for (int i = (int)backPos.y; i >= 0; i--) {
-				BaseSpace currSpace = listOfSpaces[i,(int)backPos.x].GetComponent<BaseSpace>();
+		} else if (location.x == selectedPos.x && location.y > selectedPos.y) {
+			for (int i = (int)selectedPos.y; i >= 0; i--) {
+				BaseSpace currSpace = listOfSpaces[i,(int)selectedPos.x].GetComponent<BaseSpace>();
 				if (currSpace != null) {
 					if (currSpace.isBlock == false) {
 						newSelectedPos = currSpace.location;
@@ -136,9 +136,9 @@ public class RedPiece : BasePiece {
 					break;
 				}
 			}
-		} else if (location.y == backPos.y && location.x < backPos.x) {
-			for (int i = (int)backPos.x; i <= listOfSpaces.GetLength(1)-1; i++) {
-				BaseSpace currSpace = listOfSpaces[(int)backPos.y,i].GetComponent<BaseSpace>();
+		} else if (location.y == selectedPos.y && location.x < selectedPos.x) {
+			for (int i = (int)selectedPos.x; i <= listOfSpaces.GetLength(1)-1; i++) {
+				BaseSpace currSpace = listOfSpaces[(int)selectedPos.y,i].GetComponent<BaseSpace>();
 				if (currSpace != null) {
 					if (currSpace.isBlock == false) {
 						newSelectedPos = currSpace.location;
@@ -149,9 +149,9 @@ public class RedPiece : BasePiece {
 					break;
 				}
 			}
-		} else if (location.y == backPos.y && location.x > backPos.x) {
-			for (int i = (int)backPos.x; i >= 0; i--) {
-				BaseSpace currSpace = listOfSpaces[(int)backPos.y,i].GetComponent<BaseSpace>();
+		} else if (location.y == selectedPos.y && location.x > selectedPos.x) {
+			for (int i = (int)selectedPos.x; i >= 0; i--) {
+				BaseSpace currSpace = listOfSpaces[(int)selectedPos.y,i].GetComponent<BaseSpace>();
 				if (currSpace != null) {
 					if (currSpace.isBlock == false) {
 						newSelectedPos = currSpace.location;
@@ -170,37 +170,37 @@ public class RedPiece : BasePiece {
 		foreach(GameObject currPiece in listOfPieces) {
 			if (currPiece != null) {
 				Vector2 Occupied = currPiece.GetComponent<BasePiece>().location;
-				if (location.x == backPos.x && location.x == Occupied.x) {
-					if (location.y < backPos.y) {
-						if (Occupied.y > backPos.y) {
-							// The "!= backPos" check means that when the slide never passed the
+				if (location.x == selectedPos.x && location.x == Occupied.x) {
+					if (location.y < selectedPos.y) {
+						if (Occupied.y > selectedPos.y) {
+							// The "!= selectedPos" check means that when the slide never passed the
 							// selected square, a piece beyond it does not move the target.
-							if (newSelectedPos.y >= Occupied.y && newSelectedPos != backPos) {
+							if (newSelectedPos.y >= Occupied.y && newSelectedPos != selectedPos) {
 								newSelectedPos = Occupied;
-								backupPiece = currPiece;
+								hitPiece = currPiece;
 							}
 						}
-					} else if (location.y > backPos.y) {
-						if (Occupied.y < backPos.y) {
-							if (newSelectedPos.y <= Occupied.y && newSelectedPos != backPos) {
+					} else if (location.y > selectedPos.y) {
+						if (Occupied.y < selectedPos.y) {
+							if (newSelectedPos.y <= Occupied.y && newSelectedPos != selectedPos) {
 								newSelectedPos = Occupied;
-								backupPiece = currPiece;
+								hitPiece = currPiece;
 							}
 						}
 					}
-				} else if (location.y == backPos.y && location.y == Occupied.y) {
-					if (location.x < backPos.x) {
-						if (Occupied.x > backPos.x) {
-							if (newSelectedPos.x >= Occupied.x && newSelectedPos != backPos) {
+				} else if (location.y == selectedPos.y && location.y == Occupied.y) {
+					if (location.x < selectedPos.x) {
+						if (Occupied.x > selectedPos.x) {
+							if (newSelectedPos.x >= Occupied.x && newSelectedPos != selectedPos) {
 								newSelectedPos = Occupied;
-								backupPiece = currPiece;
+								hitPiece = currPiece;
 							}
 						}
-					} else if (location.x > backPos.x) {
-						if (Occupied.x < backPos.x) {
-							if (newSelectedPos.x <= Occupied.x && newSelectedPos != backPos) {
+					} else if (location.x > selectedPos.x) {
+						if (Occupied.x < selectedPos.x) {
+							if (newSelectedPos.x <= Occupied.x && newSelectedPos != selectedPos) {
 								newSelectedPos = Occupied;
-								backupPiece = currPiece;
+								hitPiece = currPiece;
 							}
 						}
 					}
@@ -208,12 +208,12 @@ public class RedPiece : BasePiece {
 			}
 		}
 		
-		if(backupPiece != null)
+		if(hitPiece != null)
 		{
 			// Against its own color or bluegreen, the red piece stops on the square before the
 			// piece, one step back toward itself. Against other colors it lands on that piece's
 			// square so a collision follows.
-			if ((backupPiece.GetComponent<BasePiece>().colorID == this.colorID)||(backupPiece.GetComponent<BasePiece>().colorID == "bluegreen")) {
+			if ((hitPiece.GetComponent<BasePiece>().colorID == this.colorID)||(hitPiece.GetComponent<BasePiece>().colorID == "bluegreen")) {
 				
 				if (newSelectedPos.x == location.x && newSelectedPos.y > location.y) {
 					newSelectedPos.y -= 1;

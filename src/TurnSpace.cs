@@ -13,22 +13,22 @@ public class TurnSpace : BaseSpace {
 
 	public override GameObject TurnPiece(GameObject pieceToChange, ref GameObject[,] listOfPieces)
 	{
-		GameObject newerPiece = null;
+		GameObject newPiece = null;
 		Debug.Log ("TURNING PIECE");
 		// Two-colour pieces are returned unchanged; an unknown colour logs and also returns the
 		// piece as it was.
 		switch (pieceToChange.GetComponent<BasePiece> ().colorID) 
 		{
 			case "red":
-				newerPiece = Instantiate (Resources.Load("BluePiece")) as GameObject;
+				newPiece = Instantiate (Resources.Load("BluePiece")) as GameObject;
 				break;
 			
 			case "blue":
-				newerPiece = Instantiate (Resources.Load ("GreenPiece")) as GameObject;
+				newPiece = Instantiate (Resources.Load ("GreenPiece")) as GameObject;
 				break;
 			
 			case "green":
-				newerPiece = Instantiate (Resources.Load ("RedPiece")) as GameObject;
+				newPiece = Instantiate (Resources.Load ("RedPiece")) as GameObject;
 				break;
 			
 			case "bluegreen":
@@ -46,12 +46,12 @@ public class TurnSpace : BaseSpace {
 		
 		}
 
-		if(newerPiece != null) {
+		if(newPiece != null) {
 			// Swaps the new piece into the board in place of the old one and plays a sound for its
 			// new colour.
-			GameObject.Find("CurrentLevel").GetComponent<BaseLevel>().ReplacePieces(newerPiece, pieceToChange, null);
-			GameObject.Find("SoundHandler").GetComponent<SoundHandler>().PlayTurn(newerPiece.GetComponent<BasePiece>().colorID);
-			return newerPiece;
+			GameObject.Find("CurrentLevel").GetComponent<BaseLevel>().ReplacePieces(newPiece, pieceToChange, null);
+			GameObject.Find("SoundHandler").GetComponent<SoundHandler>().PlayTurn(newPiece.GetComponent<BasePiece>().colorID);
+			return newPiece;
 		}
 
 		return pieceToChange;
